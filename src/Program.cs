@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Setup_BRANELOR.Mantenimientos
+{
+    /// <summary>
+    /// Start of the program: a main window that lists the maintenance screens. Choosing an entry
+    /// (double click or Enter) creates that screen's form and shows it.
+    /// </summary>
+    public static class Program
+    {
+        /// <summary>The screens of the setup module, in the order the main window lists them.</summary>
+        public static readonly List<KeyValuePair<string, Func<Form>>> Pantallas = new List<KeyValuePair<string, Func<Form>>>
+        {
+        };
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(CrearVentanaPrincipal());
+        }
+
+        public static Form CrearVentanaPrincipal()
+        {
+            Form ventana = new Form { Text = "Mantenimientos", Width = 420, Height = 400, StartPosition = FormStartPosition.CenterScreen };
+            ListBox lista = new ListBox { Dock = DockStyle.Fill, Name = "Lst_Pantallas", DisplayMember = "Key" };
+            foreach (KeyValuePair<string, Func<Form>> pantalla in Pantallas)
+                lista.Items.Add(pantalla);
+            void Abrir()
+            {
+                if (lista.SelectedItem != null)
+                    ((KeyValuePair<string, Func<Form>>)lista.SelectedItem).Value().Show(ventana);
+            }
+            lista.DoubleClick += (s, e) => Abrir();
+            lista.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Abrir(); };
+            ventana.Controls.Add(lista);
+            return ventana;
+        }
+    }
+}

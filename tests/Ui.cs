@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Mantenimientos.Tests
+{
+    /// <summary>
+    /// Runs the tests' window work on one thread with a message loop, as the program does, and
+    /// answers the modal windows that the screens open (message boxes, child screens) in turn.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly Control invocador;
+        static readonly Queue<Func<Form, bool>> respuestas = new Queue<Func<Form, bool>>();
+        /// <summary>The texts of the message boxes shown, in order.</summary>
+        public static readonly List<string> Mensajes = new List<string>();
+
+        static Ui()
+        {
+            using (ManualResetEvent listo = new ManualResetEvent(false))
+            {
+                Control c = null;
+                Thread hilo = new Thread(() =>
+                {
+                    c = new Control();
+                    c.CreateControl();
+                    System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 50 };
+                    reloj.Tick += (s, e) => Atender(reloj);
+                    reloj.Start();
+                    listo.Set();
+                    Application.Run();
+                }) { IsBackground = true, Name = "UI" };
+                hilo.SetApartmentState(ApartmentState.STA);
+                hilo.Start();
+                listo.WaitOne();
+                invocador = c;
+            }
+        }
+
+        /// <summary>Runs the action on the window thread and waits for it.</summary>
+        public static void Run(Action accion)
+        {
+            Exception fallo = null;
+            invocador.Invoke(new Action(() =>
+            {
+                try { accion(); }
+                catch (Exception ex) { fallo = ex; }
+                finally { CerrarTodo(); }
+            }));
+            if (fallo != null)
+                throw new Exception(fallo.Message, fallo);
+        }
+
+        /// <summary>The next message box is answered with the button that gives this result.</summary>
+        public static void Responder(DialogResult resultado) =>
+            respuestas.Enqueue(f =>
+            {
+                if (!EsMensaje(f)) return false;
+                Mensajes.Add(TextoMensaje(f));
+                Boton(f, resultado).PerformClick();
+                return true;
+            });
+
+        /// <summary>The next modal form of type T is handed to the action (which must close it).</summary>
+        public static void AlAbrir<T>(Action<T> accion) where T : Form =>
+            respuestas.Enqueue(f =>
+            {
+                if (!(f is T t)) return false;
+                accion(t);
+                return true;
+            });
+
+        static bool ocupado;
+        static void Atender(System.Windows.Forms.Timer reloj)
+        {
+            if (ocupado) return;
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (modal == null) return;
+            ocupado = true;
+            try
+            {
+                if (respuestas.Count > 0 && respuestas.Peek()(modal))
+                    respuestas.Dequeue();
+                else if (EsMensaje(modal))
+                {
+                    // An unexpected message box is recorded and closed with its default choice.
+                    Mensajes.Add(TextoMensaje(modal));
+                    ((Button)modal.AcceptButton ?? modal.Controls.OfType<Button>().First()).PerformClick();
+                }
+            }
+            finally { ocupado = false; }
+        }
+
+        static bool EsMensaje(Form f) => f.GetType().Name == "XtraMessageBoxForm";
+
+        static IEnumerable<Control> Todos(Control raiz) =>
+            raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
+
+        static string TextoMensaje(Form f) =>
+            string.Join(" ", Todos(f).OfType<Label>().Select(l => l.Text));
+
+        static Button Boton(Form f, DialogResult r) => Todos(f).OfType<Button>().First(b => b.DialogResult == r);
+
+        /// <summary>Lets the window thread handle what is pending.</summary>
+        public static void Procesar()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>All controls of a form (or control) of type T, found by name.</summary>
+        public static T Buscar<T>(Control raiz, string nombre) where T : Control =>
+            Todos(raiz).OfType<T>().First(c => c.Name == nombre);
+
+        /// <summary>Types into an editor as a user does, in its inner text box.</summary>
+        public static void Escribir(Control editor, string texto)
+        {
+            TextBox caja = editor as TextBox ?? Todos(editor).OfType<TextBox>().First();
+            caja.Focus();
+            caja.Text = texto;
+            Procesar();
+        }
+
+        /// <summary>Leaves an editor: its Validating and Leave handlers run.</summary>
+        public static void Salir(Control editor)
+        {
+            Invocar(editor, "OnValidating", new CancelEventArgs());
+            Invocar(editor, "OnLeave", EventArgs.Empty);
+            Procesar();
+        }
+
+        /// <summary>Calls a protected On... method of a control, as its own event would.</summary>
+        public static void Invocar(object control, string metodo, params object[] argumentos)
+        {
+            MethodInfo m = control.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, argumentos.Select(a => a.GetType()).ToArray(), null)
+                ?? control.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .First(x => x.Name == metodo && x.GetParameters().Length == argumentos.Length);
+            m.Invoke(control, argumentos);
+        }
+
+        /// <summary>The open form of type T.</summary>
+        public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
+
+        static void CerrarTodo()
+        {
+            respuestas.Clear();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                f.Hide();
+                f.Dispose();
+            }
+        }
+    }
+}
