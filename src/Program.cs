@@ -13,6 +13,7 @@ namespace Setup_BRANELOR.Mantenimientos
         /// <summary>The screens of the setup module, in the order the main window lists them.</summary>
         public static readonly List<KeyValuePair<string, Func<Form>>> Pantallas = new List<KeyValuePair<string, Func<Form>>>
         {
+            new KeyValuePair<string, Func<Form>>("División", () => new Mantenimiento_Division()),
         };
 
         [STAThread]

@@ -146,6 +146,52 @@ namespace Mantenimientos.Tests
             m.Invoke(control, argumentos);
         }
 
+        /// <summary>A field of a form (its controls and components), by name.</summary>
+        public static T Campo<T>(object formulario, string nombre) =>
+            (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+
+        /// <summary>Presses the named button inside a control (the record bar's Btn_Salvar, say).</summary>
+        public static void Pulsar(Control raiz, string boton)
+        {
+            Todos(raiz).OfType<Button>().First(b => b.Name == boton).PerformClick();
+            Procesar();
+        }
+
+        /// <summary>Runs SQL on the program's database and gives back its rows.</summary>
+        public static System.Data.DataTable Sql(string comando) => Funciones_Comunes.Clases.FuncionesComunesExtension.EjecutarSQL(comando);
+
+        /// <summary>Opens a screen through its entry in the main window's list, as a user does.</summary>
+        public static T Abrir<T>(string pantalla) where T : Form
+        {
+            T f = (T)Setup_BRANELOR.Mantenimientos.Program.Pantallas.First(p => p.Key == pantalla).Value();
+            f.Show();
+            Procesar();
+            return f;
+        }
+
+        /// <summary>Double-clicks the given row of a grid, as a user does.</summary>
+        public static void DobleClic(DevExpress.XtraGrid.Views.Grid.GridView vista, int fila)
+        {
+            vista.FocusedRowHandle = fila;
+            Invocar(Todos(vista.GridControl).OfType<DataGridView>().First(), "OnDoubleClick", EventArgs.Empty);
+            Procesar();
+        }
+
+        /// <summary>Presses a key on a grid's rows, as a user does.</summary>
+        public static void Tecla(DevExpress.XtraGrid.Views.Grid.GridView vista, int fila, Keys tecla)
+        {
+            vista.FocusedRowHandle = fila;
+            Invocar(Todos(vista.GridControl).OfType<DataGridView>().First(), "OnKeyDown", new KeyEventArgs(tecla));
+            Procesar();
+        }
+
+        /// <summary>Types into the grid's find box, which filters its rows.</summary>
+        public static void Filtrar(DevExpress.XtraGrid.GridControl grid, string texto)
+        {
+            Todos(grid).OfType<TextBox>().First(t => t.Name == "FindBox").Text = texto;
+            Procesar();
+        }
+
         /// <summary>The open form of type T.</summary>
         public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace Funciones_Comunes.Clases
 {
@@ -119,6 +120,21 @@ namespace Funciones_Comunes.Clases
                 datos = new DataSet();
                 return -1;
             }
+        }
+    
+        /// <summary>The first value when the condition holds, else the second.</summary>
+        public object IIf(bool condicion, object verdadero, object falso) => condicion ? verdadero : falso;
+
+        /// <summary>The value of the first function when the condition holds, else of the second; only one runs.</summary>
+        public T IIf<T>(bool condicion, Func<T> verdadero, Func<T> falso) => condicion ? verdadero() : falso();
+
+        /// <summary>
+        /// The grids' context menu: shown over the rows and the column headers, with the view's own
+        /// sort and filter actions.
+        /// </summary>
+        public void PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        {
+            e.Allow = e.Menu != null && (e.HitInfo.InRow || e.HitInfo.InColumn);
         }
     }
 }

@@ -1,9 +1,14 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
 
 namespace Funciones_Comunes.Clases
 {
@@ -61,6 +66,45 @@ namespace Funciones_Comunes.Clases
         {
             if (valor == null || valor == DBNull.Value) return "null";
             return "'" + Convert.ToString(valor, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
+        }
+    
+        /// <summary>
+        /// Focuses the first row of the view whose field holds the value (compared as trimmed
+        /// text) and returns its row handle; when none does, the focused row stays and is returned.
+        /// </summary>
+        public static int ObtenerIndice(this GridView vista, string campo, object valor)
+        {
+            string buscado = Convert.ToString(valor, CultureInfo.InvariantCulture)?.Trim();
+            for (int fila = 0; fila < vista.RowCount; fila++)
+            {
+                if (Convert.ToString(vista.GetRowCellValue(fila, campo), CultureInfo.InvariantCulture)?.Trim() == buscado)
+                {
+                    vista.FocusedRowHandle = fila;
+                    return fila;
+                }
+            }
+            return vista.FocusedRowHandle;
+        }
+
+        /// <summary>
+        /// Shows the print preview of the view's visible columns and rows, under the title and,
+        /// when given, the subtitle and the detail lines.
+        /// </summary>
+        public static void ReporteGenerico(this GridView vista, string titulo, string subtitulo = "", string detalle = "")
+        {
+            PrintableComponentLink enlace = new PrintableComponentLink(new PrintingSystem()) { Component = vista.GridControl };
+            enlace.CreateMarginalHeaderArea += (s, e) =>
+            {
+                float y = 0;
+                e.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
+                foreach (string linea in new[] { titulo, subtitulo, detalle }.Where(t => !string.IsNullOrWhiteSpace(t)).SelectMany(t => t.Split('\n')))
+                {
+                    e.Graph.DrawString(linea.Trim(), Color.Black, new RectangleF(0, y, 700, 20), BorderSide.None);
+                    y += 20;
+                }
+            };
+            enlace.CreateDocument();
+            enlace.ShowPreview();
         }
     }
 }
