@@ -14,6 +14,11 @@ namespace Setup_BRANELOR.Mantenimientos
         public static readonly List<KeyValuePair<string, Func<Form>>> Pantallas = new List<KeyValuePair<string, Func<Form>>>
         {
             new KeyValuePair<string, Func<Form>>("División", () => new Mantenimiento_Division()),
+            new KeyValuePair<string, Func<Form>>("Moneda", () => new Mantenimiento_Moneda()),
+            new KeyValuePair<string, Func<Form>>("Cuenta Bancaria", () => new Mantenimiento_CuentaBancaria()),
+            new KeyValuePair<string, Func<Form>>("Header", () => new Mantenimiento_Header()),
+            new KeyValuePair<string, Func<Form>>("Opciones del Menú", () => new Matenimiento_OpcionesMenu()),
+            new KeyValuePair<string, Func<Form>>("Tipo de Pago", () => new Mantenimiento_Tipo_Pago()),
         };
 
         [STAThread]
