@@ -144,7 +144,7 @@ create table if not exists EMPRESA (
     rnl varchar(14),
     numero_registro varchar(20),
     numero_inscripcion varchar(20),
-    sdss numeric(18,0),
+    sdss numeric(18,0) default 0,
     numero_isr varchar(20),
     capital_social numeric(18,2),
     porciento_categoria numeric(18,2),

@@ -83,6 +83,7 @@ namespace Setup_BRANELOR.Mantenimientos
                 // The loaded table becomes the grid's data source, so grid edits change this table
                 // until Save writes them.
                 tabla = comando.EjecutarSQL();
+                tabla.Constraints.Add(new UniqueConstraint(tabla.Columns["tipo_pago"]));
                 DgridControl_EmpresaHeader.DataSource = tabla;
             }
             catch (SqlException ex)
@@ -272,6 +273,7 @@ namespace Setup_BRANELOR.Mantenimientos
         private void Dgrid_EmpresaHeader_ValidateRow(object sender, ValidateRowEventArgs e)
         {
             GridView view = sender as GridView;
+            registroVacio = false;
             // A row needs both a payment type and a header. An empty row sets registroVacio, so
             // InvalidRowException discards it quietly instead of reporting a duplicate.
             if (string.IsNullOrEmpty(view.GetFocusedRowCellValue("tipo_pago").ToString()) || string.IsNullOrEmpty(view.GetFocusedRowCellValue("header").ToString()))

@@ -380,15 +380,15 @@ namespace Setup_BRANELOR.Mantenimientos
                 switch (valor_retornado)
                 {
                     case 1:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " existe, el registro no puede ser duplicado.";
                         break;
                     case 2:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " no puede ser modificado porque el registro no existe.";
                         break;
                     case 3:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " no puede ser borrado porque el registro no existe.";
                         break;
                 }
@@ -647,15 +647,15 @@ namespace Setup_BRANELOR.Mantenimientos
                 switch (valor_retornado)
                 {
                     case 1:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " existe, el registro no puede ser duplicado.";
                         break;
                     case 2:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " no puede ser modificado porque el registro no existe.";
                         break;
                     case 3:
-                        mensaje = "El Tipo de Pago (" + tipo_pago + ") " + descripcion +
+                        mensaje = "El Tipo de Pago (" + codigo_seleccionado + ") " + descripcion +
                                   " no puede ser borrado porque el registro no existe.";
                         break;
                 }

@@ -19,6 +19,8 @@ namespace Setup_BRANELOR.Mantenimientos
             new KeyValuePair<string, Func<Form>>("Header", () => new Mantenimiento_Header()),
             new KeyValuePair<string, Func<Form>>("Opciones del Menú", () => new Matenimiento_OpcionesMenu()),
             new KeyValuePair<string, Func<Form>>("Tipo de Pago", () => new Mantenimiento_Tipo_Pago()),
+            new KeyValuePair<string, Func<Form>>("Empresa", () => new Mantenimiento_Empresa()),
+            new KeyValuePair<string, Func<Form>>("Usuarios Limitados", () => new Mantenimiento_UsuariosLimitados()),
         };
 
         [STAThread]

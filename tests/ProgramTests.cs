@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Setup_BRANELOR.Mantenimientos;
 using Xunit;
@@ -11,9 +12,10 @@ namespace Mantenimientos.Tests
         public void La_ventana_principal_lista_las_pantallas()
         {
             string[] listadas = null;
-            Ui.Run(() =>
+            // Main runs its own message loop, on a thread of its own as when the program starts.
+            Thread hilo = new Thread(() =>
             {
-                Timer reloj = new Timer { Interval = 100 };
+                System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 100 };
                 reloj.Tick += (s, e) =>
                 {
                     Form ventana = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Mantenimientos");
@@ -26,6 +28,9 @@ namespace Mantenimientos.Tests
                 reloj.Start();
                 Program.Main();
             });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            Assert.True(hilo.Join(60000));
             Assert.Equal(Program.Pantallas.Select(p => p.Key), listadas);
         }
     }

@@ -75,6 +75,8 @@ namespace Mantenimientos.Tests
             });
 
         static bool ocupado;
+        static Form esperando;
+        static int esperas;
         static void Atender(System.Windows.Forms.Timer reloj)
         {
             if (ocupado) return;
@@ -90,6 +92,18 @@ namespace Mantenimientos.Tests
                     // An unexpected message box is recorded and closed with its default choice.
                     Mensajes.Add(TextoMensaje(modal));
                     ((Button)modal.AcceptButton ?? modal.Controls.OfType<Button>().First()).PerformClick();
+                }
+                else if (modal != esperando)
+                {
+                    esperando = modal;
+                    esperas = 0;
+                }
+                else if (++esperas > 200)
+                {
+                    // A modal window that no test answers is closed after ten seconds, so that a
+                    // failing test ends instead of waiting for ever.
+                    Mensajes.Add("Sin respuesta: " + modal.Text);
+                    modal.Close();
                 }
             }
             finally { ocupado = false; }
@@ -194,6 +208,34 @@ namespace Mantenimientos.Tests
 
         /// <summary>The open form of type T.</summary>
         public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
+
+        /// <summary>Clicks with the left button on a row's cell of the field in a grid, as a user does.</summary>
+        public static void Clic(DevExpress.XtraGrid.Views.Grid.GridView vista, int fila, string campo)
+        {
+            DataGridView filas = Todos(vista.GridControl).OfType<DataGridView>().First();
+            int columna = filas.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as DevExpress.XtraGrid.Columns.GridColumn)?.FieldName == campo).Index;
+            int fila_mostrada = fila + (vista.OptionsView.NewItemRowPosition == DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 1 : 0);
+            System.Drawing.Rectangle celda = filas.GetCellDisplayRectangle(columna, fila_mostrada, false);
+            Invocar(filas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, celda.X + 3, celda.Y + 3, 0));
+            Procesar();
+        }
+
+        /// <summary>Clicks an editor's button of that kind (its drop-down, its glyph button), as a user does.</summary>
+        public static void PulsarBoton(DevExpress.XtraEditors.ButtonEdit editor, DevExpress.XtraEditors.Controls.ButtonPredefines tipo)
+        {
+            editor.GetButtonControl(editor.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == tipo)).PerformClick();
+            Procesar();
+        }
+
+        /// <summary>Opens an editor's list with its drop-down button and picks the row at that position with the keys.</summary>
+        public static void Elegir(DevExpress.XtraEditors.ButtonEdit editor, int fila)
+        {
+            PulsarBoton(editor, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
+            Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.PageUp));
+            for (int i = 0; i < fila; i++) Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.Down));
+            Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Procesar();
+        }
 
         static void CerrarTodo()
         {

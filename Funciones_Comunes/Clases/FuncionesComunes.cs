@@ -122,6 +122,30 @@ namespace Funciones_Comunes.Clases
             }
         }
     
+        /// <summary>
+        /// Reads the option's row in MENUOPCIONES: true when the option is visible.
+        /// <paramref name="insertar"/> is its write flag and <paramref name="permiso"/> its read flag
+        /// ("S" or "N"; both "N" when the option is missing).
+        /// </summary>
+        public bool Verificar_AccesoOpcion(string opcion, out string insertar, out string permiso)
+        {
+            insertar = "N";
+            permiso = "N";
+            using (SqlConnection conexion_opcion = new SqlConnection(CadenaConexion))
+            using (SqlCommand comando = new SqlCommand("select visible, escritura, lectura from MENUOPCIONES where codigo_opcion = @opcion", conexion_opcion))
+            {
+                comando.Parameters.AddWithValue("@opcion", opcion);
+                conexion_opcion.Open();
+                using (SqlDataReader lector = comando.ExecuteReader())
+                {
+                    if (!lector.Read()) return false;
+                    insertar = Convert.ToString(lector["escritura"]);
+                    permiso = Convert.ToString(lector["lectura"]);
+                    return Convert.ToString(lector["visible"]) == "S";
+                }
+            }
+        }
+
         /// <summary>The first value when the condition holds, else the second.</summary>
         public object IIf(bool condicion, object verdadero, object falso) => condicion ? verdadero : falso;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -92,19 +93,26 @@ namespace Funciones_Comunes.Clases
         /// </summary>
         public static void ReporteGenerico(this GridView vista, string titulo, string subtitulo = "", string detalle = "")
         {
-            PrintableComponentLink enlace = new PrintableComponentLink(new PrintingSystem()) { Component = vista.GridControl };
+            EnlaceReporte(vista.GridControl, new[] { titulo, subtitulo, detalle }.Where(t => !string.IsNullOrWhiteSpace(t))
+                .SelectMany(t => t.Split('\n')).Select(t => t.Trim())).ShowPreview();
+        }
+
+        /// <summary>The printed document of the grid's visible columns and rows under the title lines, centred.</summary>
+        internal static PrintableComponentLink EnlaceReporte(DevExpress.XtraGrid.GridControl grid, IEnumerable<string> titulos)
+        {
+            PrintableComponentLink enlace = new PrintableComponentLink(new PrintingSystem()) { Component = grid };
             enlace.CreateMarginalHeaderArea += (s, e) =>
             {
                 float y = 0;
                 e.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
-                foreach (string linea in new[] { titulo, subtitulo, detalle }.Where(t => !string.IsNullOrWhiteSpace(t)).SelectMany(t => t.Split('\n')))
+                foreach (string linea in titulos)
                 {
-                    e.Graph.DrawString(linea.Trim(), Color.Black, new RectangleF(0, y, 700, 20), BorderSide.None);
+                    e.Graph.DrawString(linea, Color.Black, new RectangleF(0, y, 700, 20), BorderSide.None);
                     y += 20;
                 }
             };
             enlace.CreateDocument();
-            enlace.ShowPreview();
+            return enlace;
         }
     }
 }

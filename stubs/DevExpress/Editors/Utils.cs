@@ -98,7 +98,8 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    // The images by index; a key named for an index with no image (missing art) gets a blank image.
+    // The images by index; a key named for an index with no image (missing art) gets a blank image,
+    // except the gallery's apply and delete images, which carry meaning (a check and a cross are drawn).
     public class ImageCollectionImages : System.Collections.ObjectModel.Collection<Image>
     {
         readonly ImageCollection owner;
@@ -109,6 +110,26 @@ namespace DevExpress.Utils
         {
             while (Count <= index) Add(new Bitmap(owner.ImageSize.Width, owner.ImageSize.Height));
             keys[index] = name;
+            if (owner.ImageStream == null && this[index] is Bitmap bmp) DibujarMarca(bmp, name ?? "");
+        }
+
+        static void DibujarMarca(Bitmap bmp, string name)
+        {
+            bool apply = name.StartsWith("apply", StringComparison.OrdinalIgnoreCase);
+            if (!apply && !name.StartsWith("delete", StringComparison.OrdinalIgnoreCase)) return;
+            float w = bmp.Width, h = bmp.Height;
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (var pen = new Pen(apply ? Color.ForestGreen : Color.Firebrick, Math.Max(2f, w / 6f)))
+            {
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                if (apply)
+                    g.DrawLines(pen, new[] { new PointF(w * 0.15f, h * 0.55f), new PointF(w * 0.4f, h * 0.8f), new PointF(w * 0.85f, h * 0.2f) });
+                else
+                {
+                    g.DrawLine(pen, w * 0.2f, h * 0.2f, w * 0.8f, h * 0.8f);
+                    g.DrawLine(pen, w * 0.8f, h * 0.2f, w * 0.2f, h * 0.8f);
+                }
+            }
         }
     }
 

@@ -292,8 +292,8 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListNode n in GetNodeList()) RefreshNode(n);
         }
 
-        // The nodes as shown (each with its level), for printing.
-        internal void GetPrintData(List<string> captions, List<int> widths, List<string[]> cells, List<int> levels)
+        // The nodes as shown (each with its level and image), for printing.
+        internal void GetPrintData(List<string> captions, List<int> widths, List<string[]> cells, List<int> levels, List<Image> rowImages)
         {
             List<TreeListColumn> cols = VisibleColumnList;
             foreach (TreeListColumn c in cols) { captions.Add(string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption); widths.Add(c.Width); }
@@ -303,6 +303,8 @@ namespace DevExpress.XtraTreeList
                 {
                     cells.Add(CellTexts(n, cols));
                     levels.Add(n.Level);
+                    int i = n.View.ImageIndex;
+                    rowImages.Add(i >= 0 && i < images.Images.Count - 1 ? images.Images[i] : null);
                     if (n.Expanded) Add(n.Nodes);
                 }
             }
