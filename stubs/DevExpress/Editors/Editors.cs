@@ -83,8 +83,13 @@ namespace DevExpress.XtraEditors
                 editValue = value;
             }
             if (!byUser) ShowValue();
-            IsModified = byUser;
-            if (byUser) Modified?.Invoke(this, EventArgs.Empty);
+            // A user's pick of the value already held modifies nothing.
+            if (!byUser) IsModified = false;
+            else if (changed)
+            {
+                IsModified = true;
+                Modified?.Invoke(this, EventArgs.Empty);
+            }
             if (changed)
             {
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
