@@ -191,19 +191,7 @@ namespace Mantenimientos.Tests
                 Ui.DobleClic(Vista(f), 0);
                 Ui.Escribir(Texto(f, "Txt_Oficial"), "Pedro Marte");
                 Assert.True(Botones(f).Hay_Cambios);
-                Ui.Mensajes.Clear();
-
-                Ui.Responder(DialogResult.No);
-                Ui.Pulsar(Botones(f), "Btn_Nuevo");
-                Ui.Responder(DialogResult.No);
-                Ui.Pulsar(Botones(f), "Btn_Salir");
-                Ui.Responder(DialogResult.No);
-                f.Close();
-                Ui.Procesar();
-
-                Assert.Equal(3, Ui.Mensajes.Count);
-                Assert.All(Ui.Mensajes, m => Assert.Contains("Hay cambios en proceso sin guardar", m));
-                Assert.True(f.Visible);
+                Ui.CambiosSinGuardarSeConservan(f, Botones(f));
                 Assert.Equal("Pedro Marte", Texto(f, "Txt_Oficial").Text);
                 Assert.Equal("Ana Perez", Fila("1001")["oficial"]);
             });

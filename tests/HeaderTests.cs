@@ -278,19 +278,7 @@ namespace Mantenimientos.Tests
                 Ui.DobleClic(Vista(f), 0);
                 Ui.Elegir(Cuenta(f), 1);
                 Assert.True(Botones(f).Hay_Cambios);
-                Ui.Mensajes.Clear();
-
-                Ui.Responder(DialogResult.No);
-                Ui.Pulsar(Botones(f), "Btn_Nuevo");
-                Ui.Responder(DialogResult.No);
-                Ui.Pulsar(Botones(f), "Btn_Salir");
-                Ui.Responder(DialogResult.No);
-                f.Close();
-                Ui.Procesar();
-
-                Assert.Equal(3, Ui.Mensajes.Count);
-                Assert.All(Ui.Mensajes, m => Assert.Contains("Hay cambios en proceso sin guardar", m));
-                Assert.True(f.Visible);
+                Ui.CambiosSinGuardarSeConservan(f, Botones(f));
                 Assert.Equal("200-2", Cuenta(f).EditValue);
                 Assert.Equal("100-1", Fila("H01")["numero_cuenta"]);
             });

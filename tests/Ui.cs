@@ -206,6 +206,25 @@ namespace Mantenimientos.Tests
             Procesar();
         }
 
+        /// <summary>
+        /// With unsaved changes on the screen, Nuevo, Salir (both on its record bar) and closing the
+        /// window each warn first, and answering No keeps the screen open.
+        /// </summary>
+        public static void CambiosSinGuardarSeConservan(Form pantalla, Control botones)
+        {
+            Mensajes.Clear();
+            Responder(DialogResult.No);
+            Pulsar(botones, "Btn_Nuevo");
+            Responder(DialogResult.No);
+            Pulsar(botones, "Btn_Salir");
+            Responder(DialogResult.No);
+            pantalla.Close();
+            Procesar();
+            Xunit.Assert.Equal(3, Mensajes.Count);
+            Xunit.Assert.All(Mensajes, m => Xunit.Assert.Contains("Hay cambios en proceso sin guardar", m));
+            Xunit.Assert.True(pantalla.Visible);
+        }
+
         /// <summary>The open form of type T.</summary>
         public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
