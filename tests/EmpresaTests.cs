@@ -149,8 +149,9 @@ namespace Mantenimientos.Tests
                 ("Txt_Email", "tres@correo.com"), ("Txt_AnoInicioOperacion", "2010"), ("Txt_RNC", "101000003"), ("Txt_RNL", "0000000030003"),
                 ("Txt_CapitalSocial", "3500") })
                 Ui.Escribir(Texto(f, campo.Item1), campo.Item2);
-            Elegir(Lookup(f, "Combo_Pais"), "Republica");
-            Elegir(Lookup(f, "Combo_Provincia"), "Santo");
+            Ui.Elegir(Lookup(f, "Combo_Pais"), System.Array.IndexOf(Filas(Lookup(f, "Combo_Pais").Properties.DataSource, "codigo_pais"), "DO"));
+            Assert.Equal(new[] { "01", "02" }, Filas(Lookup(f, "Combo_Provincia").Properties.DataSource, "codigo_provincia"));
+            Ui.Elegir(Lookup(f, "Combo_Provincia"), 0);
         }
 
         [Fact]

@@ -246,10 +246,10 @@ namespace Mantenimientos.Tests
             Procesar();
         }
 
-        /// <summary>Opens an editor's list with its drop-down button and picks the row at that position with the keys.</summary>
+        /// <summary>Opens an editor's list with its action button and picks the row at that position with the keys.</summary>
         public static void Elegir(DevExpress.XtraEditors.ButtonEdit editor, int fila)
         {
-            PulsarBoton(editor, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
+            editor.GetButtonControl(editor.Properties.Buttons[editor.Properties.ActionButtonIndex]).PerformClick();
             Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.PageUp));
             for (int i = 0; i < fila; i++) Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.Down));
             Invocar(editor, "OnKeyDown", new KeyEventArgs(Keys.Return));

@@ -86,6 +86,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton this[int index] => (EditorButton)List[index];
         public int Add(EditorButton button) => List.Add(button);
+        public int IndexOf(EditorButton button) => List.IndexOf(button);
         public void AddRange(EditorButton[] buttons)
         {
             // The first AddRange (the designer's full list) replaces the default button.

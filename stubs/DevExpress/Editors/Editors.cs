@@ -67,7 +67,8 @@ namespace DevExpress.XtraEditors
         protected object StoredValue => editValue;
 
         // Changes the value; a user's change may be cancelled by EditValueChanging. Returns false when cancelled.
-        protected bool ChangeValue(object value, bool byUser)
+        // A value picked from a list (show) is shown before EditValueChanged, as a set value is.
+        protected bool ChangeValue(object value, bool byUser, bool show = false)
         {
             if (byUser)
             {
@@ -82,7 +83,7 @@ namespace DevExpress.XtraEditors
                 oldEditValue = editValue;
                 editValue = value;
             }
-            if (!byUser) ShowValue();
+            if (!byUser || show) ShowValue();
             // A user's pick of the value already held modifies nothing.
             if (!byUser) IsModified = false;
             else if (changed)
@@ -392,7 +393,7 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             popup = new PopupList(this);
-            popup.Picked += i => { popup.Hide(); if (ChangeValue(Properties.Items[i], true)) ShowValue(); };
+            popup.Picked += i => { popup.Hide(); ChangeValue(Properties.Items[i], true, true); };
             InnerTextBox.Leave += (s, e) => popup.Hide();
             InnerTextBox.MouseDown += (s, e) =>
             {
@@ -428,7 +429,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnButtonClick(ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.Combo) { if (popup.Visible) popup.Hide(); else ShowPopup(); }
+            if (Properties.Buttons.IndexOf(e.Button) == Properties.ActionButtonIndex) { if (popup.Visible) popup.Hide(); else ShowPopup(); }
             base.OnButtonClick(e);
         }
     }
@@ -507,8 +508,7 @@ namespace DevExpress.XtraEditors
         {
             filtering = false;
             popup.Hide();
-            ChangeValue(RepositoryItemLookUpEdit.GetMember(row, Properties.ValueMember), true);
-            ShowValue();
+            ChangeValue(RepositoryItemLookUpEdit.GetMember(row, Properties.ValueMember), true, true);
             InnerTextBox.SelectAll();
         }
 
@@ -574,7 +574,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnButtonClick(ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.Combo)
+            if (Properties.Buttons.IndexOf(e.Button) == Properties.ActionButtonIndex)
             {
                 if (popup.Visible) popup.Hide();
                 else { filtering = false; ShowPopup(); InnerTextBox.Focus(); }

@@ -97,6 +97,8 @@ namespace DevExpress.XtraEditors.Repository
         }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnChanged(); } }
+        // The button that opens and closes a popup editor's list.
+        public int ActionButtonIndex { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
@@ -109,6 +111,7 @@ namespace DevExpress.XtraEditors.Repository
             if (s is RepositoryItemButtonEdit b)
             {
                 TextEditStyle = b.TextEditStyle;
+                ActionButtonIndex = b.ActionButtonIndex;
                 Buttons.Clear();
                 foreach (EditorButton x in b.Buttons) Buttons.Add(x);
             }
