@@ -48,12 +48,14 @@ namespace Mantenimientos.Tests
             Ui.Sql("select tipo_pago, header from " + tabla + " where " + donde + " order by tipo_pago").Rows.Cast<DataRow>()
                 .Select(r => r[0] + "/" + r[1]).ToArray();
 
-        // Fills the new-item row's cells and leaves the row, as the user does.
+        // Fills the new-item row's cells and presses Enter in its header cell, as the user does.
         static void NuevaFila(Form f, object tipo_pago, object header)
         {
             Vista(f).SetRowCellValue(GridControl.NewItemRowHandle, "tipo_pago", tipo_pago);
             Vista(f).SetRowCellValue(GridControl.NewItemRowHandle, "header", header);
-            Ui.Tecla(Vista(f), GridControl.NewItemRowHandle, Keys.Enter);
+            Vista(f).FocusedColumn = Vista(f).Columns["header"];
+            Vista(f).ShowEditor();
+            Ui.Tecla((TextEdit)Vista(f).ActiveEditor, Keys.Enter);
         }
 
         // Picks the first entry of the open lookup list with the keys.
@@ -118,19 +120,24 @@ namespace Mantenimientos.Tests
         }
 
         [Fact]
-        public void Quitar_confirmado_elimina_la_fila_y_sin_filas_pide_seleccionar()
+        public void Quitar_confirmado_elimina_la_fila_elegida_y_sin_filas_pide_seleccionar()
         {
             Ui.Run(() =>
             {
-                var f = Abrir(true);
-                Ui.Mensajes.Clear();
+                Abrir(true).Close();
+                Ui.Sql("insert into HEADER_EMPRESA (codigo_empresa, tipo_pago, header) values ('E1', 'M', 'H2')");
+                var f = Reabrir(true);
+                Ui.Clic(Vista(f), 1, null);
+                Ui.Responder(DialogResult.Yes);
+                Ui.Pulsar(f, "Btn_Quitar");
+                Assert.Equal(new[] { "Quincenal / H1  -  Banco Uno" }, Filas(f));
                 Ui.Responder(DialogResult.Yes);
                 Ui.Pulsar(f, "Btn_Quitar");
                 Assert.Equal(0, Vista(f).RowCount);
                 Assert.True(Ui.Campo<SimpleButton>(f, "Btn_Salvar").Enabled);
                 Ui.Pulsar(f, "Btn_Quitar");
                 Assert.Contains("Debe seleccionar el registro que desea Eliminar", Ui.Mensajes.Last());
-                Assert.Equal(new[] { "Q/H1" }, Guardados("HEADER_EMPRESA", "codigo_empresa = 'E1'"));
+                Assert.Equal(new[] { "M/H2", "Q/H1" }, Guardados("HEADER_EMPRESA", "codigo_empresa = 'E1'"));
             });
         }
 

@@ -199,6 +199,14 @@ namespace Mantenimientos.Tests
             Procesar();
         }
 
+        /// <summary>Presses a key in an editor as the keyboard does: the controls around it handle it first, then the editor.</summary>
+        public static void Tecla(DevExpress.XtraEditors.TextEdit editor, Keys tecla)
+        {
+            Message m = Message.Create(editor.InnerTextBox.Handle, 0x100, (IntPtr)tecla, IntPtr.Zero);
+            if (!editor.InnerTextBox.PreProcessMessage(ref m)) Invocar(editor.InnerTextBox, "OnKeyDown", new KeyEventArgs(tecla));
+            Procesar();
+        }
+
         /// <summary>Types into the grid's find box, which filters its rows.</summary>
         public static void Filtrar(DevExpress.XtraGrid.GridControl grid, string texto)
         {
@@ -228,13 +236,13 @@ namespace Mantenimientos.Tests
         /// <summary>The open form of type T.</summary>
         public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
-        /// <summary>Clicks with the left button on a row's cell of the field in a grid, as a user does.</summary>
+        /// <summary>Clicks with the left button on a row's cell of the field in a grid (its indicator without a field), as a user does.</summary>
         public static void Clic(DevExpress.XtraGrid.Views.Grid.GridView vista, int fila, string campo)
         {
             DataGridView filas = Todos(vista.GridControl).OfType<DataGridView>().First();
-            int columna = filas.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as DevExpress.XtraGrid.Columns.GridColumn)?.FieldName == campo).Index;
             int fila_mostrada = fila + (vista.OptionsView.NewItemRowPosition == DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 1 : 0);
-            System.Drawing.Rectangle celda = filas.GetCellDisplayRectangle(columna, fila_mostrada, false);
+            System.Drawing.Rectangle celda = campo == null ? filas.GetRowDisplayRectangle(fila_mostrada, false) : filas.GetCellDisplayRectangle(
+                filas.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as DevExpress.XtraGrid.Columns.GridColumn)?.FieldName == campo).Index, fila_mostrada, false);
             Invocar(filas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, celda.X + 3, celda.Y + 3, 0));
             Procesar();
         }

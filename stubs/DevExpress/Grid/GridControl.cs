@@ -341,6 +341,8 @@ namespace DevExpress.XtraGrid
             InGridEvent(() => UserInput(baseMouseDown));
             if (v == null) return;
             GridHitInfo hit = CalcHitInfo(p);
+            // A click on a row's indicator focuses that row.
+            if (hit.HitTest == GridHitTest.RowIndicator) { grid.Focus(); v.FocusedRowHandle = hit.RowHandle; return; }
             if (!hit.InRowCell) return;
             if (e.Button == MouseButtons.Right) v.FocusedRowHandle = hit.RowHandle;
             else if (e.Button == MouseButtons.Left && hit.RowHandle == v.FocusedRowHandle)
@@ -439,7 +441,7 @@ namespace DevExpress.XtraGrid
             ed.KeyDown += (s, e) =>
             {
                 if (e.Handled || (ed is LookUpEdit le && le.IsPopupOpen)) return;
-                if (e.KeyCode == Keys.Enter) { e.Handled = true; CloseEditor(true); grid.Focus(); }
+                if (e.KeyCode == Keys.Enter) { e.Handled = true; CloseEditor(true); grid.Focus(); View?.UpdateCurrentRow(); }
                 else if (e.KeyCode == Keys.Escape) { e.Handled = true; CloseEditor(false); grid.Focus(); }
             };
             ed.Leave += (s, e) => { if (editor == ed) CloseEditor(true); };
@@ -498,6 +500,8 @@ namespace DevExpress.XtraGrid
 
             protected override bool ProcessDialogKey(Keys keyData)
             {
+                // Keys of an open cell editor, but Tab, reach the editor itself.
+                if (!Focused && (keyData & Keys.KeyCode) != Keys.Tab) return false;
                 bool done = false;
                 owner.UserInput(() => done = base.ProcessDialogKey(keyData));
                 return done;
