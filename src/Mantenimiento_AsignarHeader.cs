@@ -140,8 +140,9 @@ namespace Setup_BRANELOR.Mantenimientos
             }
         }
 
-        private void InsertarHeader()
+        private bool InsertarHeader()
         {
+            bool fallo = false;
             mensaje = "";
             valor_retornado = 0;
             GridView vista_transferir_datos = Dgrid_EmpresaHeader;
@@ -149,10 +150,9 @@ namespace Setup_BRANELOR.Mantenimientos
             // deleted first, and then every grid row is written back. If the delete fails, nothing
             // is inserted and the stored rows stay as they were.
             if (!EliminarHeader())
-                return;
+                return false;
             // The loop does not stop on error. After a failed row it goes on with the next one,
-            // and "error" keeps only the last row's result, so the success message depends on the
-            // final insert alone.
+            // and "fallo" keeps that a row failed, so the success message needs every insert.
             for (int i = 0; i < vista_transferir_datos.RowCount; i++)
             {
                 if (Empresa)
@@ -180,6 +180,7 @@ namespace Setup_BRANELOR.Mantenimientos
                 }
                 if (error)
                 {
+                    fallo = true;
                     // Return codes 1 to 3 from the procedure get a known message. Any other code
                     // leaves "mensaje" empty, so the dialog shows no details.
                     switch (valor_retornado)
@@ -197,8 +198,9 @@ namespace Setup_BRANELOR.Mantenimientos
                     XtraMessageBox.Show(this, "Ha ocurrido un error en la operación:\n\nDetalles del Error:\n\n" + mensaje, "ERROR PROCESANDO [SP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            if (!error)
+            if (!fallo)
                 XtraMessageBox.Show(this, "El proceso se realizó correctamente.", "PROCESO REALIZADO", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return !fallo;
         }
 
         /// <summary>
@@ -372,8 +374,9 @@ namespace Setup_BRANELOR.Mantenimientos
 
         private void Btn_Salvar_Click(object sender, EventArgs e)
         {
-            InsertarHeader();
-            // The pending-changes flag is cleared even if some inserts failed.
+            // The pending-changes flag is cleared only when the delete and every insert succeeded.
+            if (!InsertarHeader())
+                return;
             hay_cambios = false;
             Btn_Salvar.Enabled = false;
         }

@@ -204,6 +204,7 @@ namespace Setup_BRANELOR.Mantenimientos
         {
             // @Modo is read from Botones.ModoRegistro inside Validar_valores, so DEL must be set
             // before the parameters are built.
+            string modo_anterior = Botones.ModoRegistro;
             Botones.ModoRegistro = "DEL";
             Validar_valores();
             valor_retornado = funciones.EjecutarSPDS("sp_MantenimientoCuentaBanco", lista_parametros, ref error, null, 0, null, true);
@@ -221,6 +222,7 @@ namespace Setup_BRANELOR.Mantenimientos
             }
             else
             {
+                Botones.ModoRegistro = modo_anterior;
                 switch (valor_retornado)
                 {
                     // This uses the same code table as the save path.

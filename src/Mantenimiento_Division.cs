@@ -127,6 +127,7 @@ namespace Setup_BRANELOR.Mantenimientos
         {
             // The mode is set to DEL before Validar_valores, because that method builds the @modo
             // and @codigo_division parameters from it.
+            string modo_anterior = Botones.ModoRegistro;
             Botones.ModoRegistro = "DEL";
             Validar_valores();
             valor_retornado = funciones.EjecutarSPDS("Sp_MantenimientoDIVISION", lista_parametros, ref error, null, 0, null, true);
@@ -144,6 +145,7 @@ namespace Setup_BRANELOR.Mantenimientos
             }
             else
             {
+                Botones.ModoRegistro = modo_anterior;
                 XtraMessageBox.Show(this, "Ha ocurrido un error en la operación.", "ERROR PROCESANDO [SP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -370,10 +370,12 @@ namespace Setup_BRANELOR.Mantenimientos
                 }
                 catch (SqlException ex)
                 {
+                    funciones.CerrarConexion();
                     XtraMessageBox.Show("Ha ocurrido un error actualizando el logo de la empresa.\n\nDetalles del Error:\n\n" + ex.Message, "ERROR ACTUALIZANDO LOGO EMPRESA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 catch (Exception ex)
                 {
+                    funciones.CerrarConexion();
                     XtraMessageBox.Show("Ha ocurrido un error actualizando el logo de la empresa.\n\nDetalles del Error:\n\n" + ex.Message, "ERROR ACTUALIZANDO LOGO EMPRESA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -556,6 +558,7 @@ namespace Setup_BRANELOR.Mantenimientos
         /// </summary>
         private void Eliminar_registro()
         {
+            string modo_anterior = Botones.ModoRegistro;
             Botones.ModoRegistro = "DEL";
             Validar_valores();
             valor_retornado = funciones.EjecutarSP("sp_MantenimientoEmpresa", lista_parametros, out error, null, 0, null, true);
@@ -573,6 +576,7 @@ namespace Setup_BRANELOR.Mantenimientos
 
             else
             {
+                Botones.ModoRegistro = modo_anterior;
                 switch (valor_retornado)
                 {
                     case 1:
@@ -784,6 +788,7 @@ namespace Setup_BRANELOR.Mantenimientos
                                 }
                             }
                         }
+                        nueva_imagen.Dispose();
                     }
                 }
                 catch (Exception ex)

@@ -303,6 +303,7 @@ namespace Setup_BRANELOR.Mantenimientos
         // Eliminar Registro
         void EliminarRegistro()
         {
+            string modo_anterior = Botones.ModoRegistro;
             // Se indica que es DEL
             Botones.ModoRegistro = "DEL";
 
@@ -326,6 +327,7 @@ namespace Setup_BRANELOR.Mantenimientos
             }
             else
             {
+                Botones.ModoRegistro = modo_anterior;
                 // The stored procedure's return codes are 1 for a duplicate, 2 for an update of a
                 // missing row, and 3 for a delete of a missing row. Any other value leaves mensaje
                 // empty.

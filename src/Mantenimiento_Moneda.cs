@@ -171,6 +171,7 @@ namespace Setup_BRANELOR.Mantenimientos {
         private void Eliminar_registro() {
             // The mode is set to DEL before the parameters are built, because Validar_valores
             // copies it into @Modo.
+            string modo_anterior = Botones.ModoRegistro;
             Botones.ModoRegistro = "DEL";
 
             // validar el ingreso de los datos del encabezado
@@ -198,6 +199,7 @@ namespace Setup_BRANELOR.Mantenimientos {
                 Botones.Hay_Cambios = false;
             }
             else {
+                Botones.ModoRegistro = modo_anterior;
                 // borrado con error
                 switch (valor_retornado) {
                     case 1: {

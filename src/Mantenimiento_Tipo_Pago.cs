@@ -171,8 +171,8 @@ namespace Setup_BRANELOR.Mantenimientos
             //Datos generales
             codigo_seleccionado = txt_tipo_pago.Text;
             // In the save path the blank check runs first, so the combo holds a value by the time
-            // this runs.
-            tipo_pago = combo_tipo_pago.EditValue.ToString();
+            // this runs. A delete can run with the combo empty, which gives an empty type.
+            tipo_pago = Convert.ToString(combo_tipo_pago.EditValue);
             descripcion = txt_descripcion.Text;
             prioridad = txt_prioridad.Text;
             cantidad_nomina = txt_cantidad_periodos.Text;
@@ -356,6 +356,7 @@ namespace Setup_BRANELOR.Mantenimientos
 
         private void Eliminar_registro()
         {
+            string modo_anterior = Botones.ModoRegistro;
             Botones.ModoRegistro = "DEL";
             Validar_valores();
 
@@ -376,6 +377,7 @@ namespace Setup_BRANELOR.Mantenimientos
             }
             else
             {
+                Botones.ModoRegistro = modo_anterior;
                 // Codes 1 and 2 cannot come from a delete but share the message table with saving.
                 switch (valor_retornado)
                 {
@@ -775,7 +777,13 @@ namespace Setup_BRANELOR.Mantenimientos
 
             //Cargamos el nombre del reporte en una variable
             ruta_reporte = Variables.Ruta_reportes;
-            // Needs at least one CARTAS row for this option.
+            // Needs at least one CARTAS row for this option; without one the error is shown.
+            if (tabla_carta.Rows.Count == 0)
+            {
+                WaitForm.CerrarEspera(Espera);
+                XtraMessageBox.Show(this, mensaje + "No hay reporte definido para la opción " + opcion + ".", mensaje_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             reporte = tabla_carta.Rows[0]["reporte"].ToString();
             filtro = "";
 

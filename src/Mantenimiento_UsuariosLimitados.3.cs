@@ -372,10 +372,11 @@ namespace Setup_BRANELOR.Mantenimientos
 
         private void Cargar_ConsultaHorarios()
         {
-            // The shift consultation list is filled from the department access table as well, so
-            // it lists users by department grants.
+            // The shift consultation list holds the users with shift grants, with the company-plants
+            // of their department grants where they have any.
             comando = @"select distinct u.codigo_usuario, u.nombre_usuario, ud.codigo_empresa, ud.codigo_planta 
-                        from USUARIO u inner join USUARIO_ACCESO_DEPARTAMENTO ud on u.codigo_usuario = ud.codigo_usuario";
+                        from USUARIO u inner join USUARIO_ACCESO_HORARIO uh on u.codigo_usuario = uh.codigo_usuario
+                        left join USUARIO_ACCESO_DEPARTAMENTO ud on u.codigo_usuario = ud.codigo_usuario";
             tablaConsultaHorarios = FuncionesComunesExtension.EjecutarSQL(comando);
 
             Dgrid_ConsultaHorarios.OptionsBehavior.AutoPopulateColumns = false;

@@ -204,8 +204,13 @@ namespace Setup_BRANELOR.Mantenimientos
 
         private void Combo_Empresa_EditValueChanged(object sender, EventArgs e)
         {
-            // Only departments depend on the company-plant, so turns are not reloaded here.
-            if (Combo_Empresa.IsModified) CargarDepartamentos();
+            // Only departments depend on the company-plant, so turns are not reloaded here. Turn
+            // accesses shown keep the user a stored record, as a full load leaves it.
+            if (Combo_Empresa.IsModified)
+            {
+                CargarDepartamentos();
+                if (Dgrid_HorariosAccesos.RowCount > 0) Botones.ModoRegistro = "UPD";
+            }
         }
 
         /// <summary>
@@ -378,6 +383,8 @@ namespace Setup_BRANELOR.Mantenimientos
                 DgridControl_DepartamentosAccesos.DataSource = null;
                 Btn_TodosDepartamento.Enabled = false;
                 Btn_AgregarDepartamento.Enabled = false;
+                Btn_QuitarDepartamento.Enabled = false;
+                Btn_NingunoDepartamento.Enabled = false;
                 Botones.ModoRegistro = "ADD";
             }
 

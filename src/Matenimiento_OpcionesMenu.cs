@@ -209,21 +209,22 @@ namespace Setup_BRANELOR.Mantenimientos
 
         private void ListaOpciones_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
+        }
+
+        private void ListaOpciones_RowClick(object sender, RowClickEventArgs e)
+        {         
             if (e.Node.GetValue("tipo_opcion").ToString().Equals("OPCION"))
             {
                 // Toggles the option: the new image comes from the old value, so "S" becomes "N"
-                // with image 0 and anything else becomes "S" with image 1. This runs every time
-                // focus lands on an option node, including when the keyboard moves focus onto it.
+                // with image 0 and anything else becomes "S" with image 1. This runs on every
+                // click on an option node, also when it already has the focus; moving the focus
+                // with the keyboard changes nothing.
                 e.Node.StateImageIndex = e.Node.GetValue("visible").ToString().Equals("S") ? 0 : 1;
                 e.Node.SetValue("visible", e.Node.GetValue("visible").ToString().Equals("S") ? "N" : "S");
                 // Marks the node so that Btn_Salvar_Click writes it. Nodes never marked here or by
                 // Todas/Ningunas are skipped on save.
                 e.Node.SetValue("updated", true);
             }
-        }
-
-        private void ListaOpciones_RowClick(object sender, RowClickEventArgs e)
-        {         
         }
 
         /// <summary>

@@ -164,6 +164,20 @@ namespace Mantenimientos.Tests
                 Ui.Pulsar(p, "Btn_Salvar");
                 Assert.Equal(new[] { "M/H2", "Q/H1" }, Guardados("HEADER_PLANTA", "codigo_empresa = 'E1' and codigo_planta = 'P1'"));
                 Assert.Equal(new[] { "S/H1" }, Guardados("HEADER_PLANTA", "codigo_planta = 'P2'"));
+
+                // A row the database refuses, before one it takes: no success, and the changes stay unsaved.
+                Ui.Sql("alter table HEADER_EMPRESA add constraint sin_quincenal check (tipo_pago <> 'Q') not valid");
+                try
+                {
+                    var g = Reabrir(true);
+                    NuevaFila(g, "M", "H1");
+                    Ui.Mensajes.Clear();
+                    Ui.Pulsar(g, "Btn_Salvar");
+                    Assert.DoesNotContain(Ui.Mensajes, m => m.Contains("El proceso se realizó correctamente"));
+                    Assert.Equal(new[] { "M/H1", "S/H1" }, Guardados("HEADER_EMPRESA", "codigo_empresa = 'E1'"));
+                    Assert.True(Ui.Campo<SimpleButton>(g, "Btn_Salvar").Enabled);
+                }
+                finally { Ui.Sql("alter table HEADER_EMPRESA drop constraint sin_quincenal"); }
             });
         }
 

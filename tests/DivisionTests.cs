@@ -91,6 +91,14 @@ namespace Mantenimientos.Tests
                 Assert.Equal("", Texto(f, "Txt_codigo").Text);
                 Assert.Equal("", Texto(f, "Txt_descripcion").Text);
                 Assert.Equal(2, Vista(f).RowCount);
+
+                // A delete that fails (the division was removed meanwhile) leaves the record in UPD.
+                Ui.DobleClic(Vista(f), 0);
+                Ui.Sql("delete from DIVISION");
+                Ui.Responder(DialogResult.Yes);
+                Ui.Pulsar(Botones(f), "Btn_Borrar");
+                Assert.Contains("Ha ocurrido un error en la operación", Ui.Mensajes.Last());
+                Assert.Equal("UPD", Botones(f).ModoRegistro);
             });
         }
 

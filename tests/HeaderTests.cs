@@ -112,6 +112,14 @@ namespace Mantenimientos.Tests
                 Assert.Null(Cuenta(f).EditValue);
                 Assert.Equal(2, Vista(f).RowCount);
                 Assert.Equal("ADD", Botones(f).ModoRegistro);
+
+                // A delete that fails (the header was removed meanwhile) leaves the record in UPD.
+                Ui.DobleClic(Vista(f), 0);
+                Ui.Sql("delete from HEADER");
+                Ui.Responder(DialogResult.Yes);
+                Ui.Pulsar(Botones(f), "Btn_Borrar");
+                Assert.Contains("no puede ser borrado", Ui.Mensajes.Last());
+                Assert.Equal("UPD", Botones(f).ModoRegistro);
             });
         }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -22,6 +23,18 @@ namespace Mantenimientos.Tests
         static TreeList Arbol(Form f) => Ui.Campo<TreeList>(f, "ListaOpciones");
         static TreeListNode Opcion(Form f, string codigo) => Arbol(f).FindNodeByFieldValue("codigo_opcion", codigo);
         static TreeListNode[] Opciones(Form f) => Arbol(f).GetNodeList().Where(n => n.GetValue("tipo_opcion").Equals("OPCION")).ToArray();
+        // Clicks an option's row in the tree, as a user does.
+        static void Clic(Form f, string codigo)
+        {
+            TreeView arbol = Ui.Buscar<TreeView>(Arbol(f), "Nodes");
+            TreeNode nodo = Todos(arbol.Nodes).First(n => n.Tag == Opcion(f, codigo));
+            nodo.EnsureVisible();
+            var e = new MouseEventArgs(MouseButtons.Left, 1, nodo.Bounds.X + 2, nodo.Bounds.Y + 2, 0);
+            Ui.Invocar(arbol, "OnMouseDown", e);
+            Ui.Invocar(arbol, "OnMouseUp", e);
+            Ui.Procesar();
+        }
+        static IEnumerable<TreeNode> Todos(TreeNodeCollection nodos) => nodos.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Todos(n.Nodes)));
         static string Visible(string codigo) => (string)Ui.Sql("select visible from MENUOPCIONES where codigo_opcion = '" + codigo + "'").Rows[0][0];
 
         [Fact]
@@ -49,17 +62,23 @@ namespace Mantenimientos.Tests
         }
 
         [Fact]
-        public void Enfocar_una_opcion_la_invierte_y_Todas_y_Ningunas_las_marcan_todas()
+        public void Clic_en_una_opcion_la_invierte_enfocarla_no_y_Todas_y_Ningunas_las_marcan_todas()
         {
             Ui.Run(() =>
             {
                 var f = Abrir();
-                Arbol(f).FocusedNode = Opcion(f, "SE_MnuMantenimientosDivision");
-                Arbol(f).FocusedNode = Opcion(f, "SE_MnuMantenimientosMoneda");
+                Clic(f, "SE_MnuMantenimientosDivision");
+                Clic(f, "SE_MnuMantenimientosMoneda");
                 Assert.Equal("N", Opcion(f, "SE_MnuMantenimientosDivision").GetValue("visible"));
                 Assert.Equal(0, Opcion(f, "SE_MnuMantenimientosDivision").StateImageIndex);
                 Assert.Equal("S", Opcion(f, "SE_MnuMantenimientosMoneda").GetValue("visible"));
                 Assert.Equal(1, Opcion(f, "SE_MnuMantenimientosMoneda").StateImageIndex);
+                // A second click on the focused option turns it back; moving the focus alone changes nothing.
+                Clic(f, "SE_MnuMantenimientosMoneda");
+                Assert.Equal("N", Opcion(f, "SE_MnuMantenimientosMoneda").GetValue("visible"));
+                Arbol(f).FocusedNode = Opcion(f, "SE_MnuMantenimientosHeader");
+                Assert.Equal("S", Opcion(f, "SE_MnuMantenimientosHeader").GetValue("visible"));
+                Assert.False((bool)Opcion(f, "SE_MnuMantenimientosHeader").GetValue("updated"));
 
                 Ui.Pulsar(f, "Btn_Ningunas");
                 Assert.All(Opciones(f), n => { Assert.Equal("N", n.GetValue("visible")); Assert.Equal(0, n.StateImageIndex); });
@@ -74,7 +93,7 @@ namespace Mantenimientos.Tests
             Ui.Run(() =>
             {
                 var f = Abrir();
-                Arbol(f).FocusedNode = Opcion(f, "SE_MnuMantenimientosPlanta");
+                Clic(f, "SE_MnuMantenimientosPlanta");
                 // A change made elsewhere to an option the screen did not touch stays.
                 Ui.Sql("update MENUOPCIONES set visible = 'N' where codigo_opcion = 'SE_MnuMantenimientosDivision'");
                 Ui.Mensajes.Clear();
@@ -100,7 +119,7 @@ namespace Mantenimientos.Tests
             {
                 Ui.Sql("delete from EMPRESA where codigo_empresa = 'OM'; insert into EMPRESA (codigo_empresa, descripcion) values ('OM', 'Empresa Opciones')");
                 var f = Abrir();
-                Arbol(f).FocusedNode = Opcion(f, "SE_MnuMantenimientosPlanta");
+                Clic(f, "SE_MnuMantenimientosPlanta");
                 Ui.Pulsar(f, "Btn_Salvar");
                 f.Close();
 

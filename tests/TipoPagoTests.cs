@@ -138,6 +138,14 @@ namespace Mantenimientos.Tests
                 Assert.Equal("", Texto(f, "txt_tipo_pago").Text);
                 Assert.Equal("", Texto(f, "txt_descripcion").Text);
                 Assert.Equal(2, Vista(f).RowCount);
+
+                // A delete that fails (the type was removed meanwhile) leaves the record in UPD.
+                Ui.DobleClic(Vista(f), 0);
+                Ui.Sql("delete from TIPOPAGO");
+                Ui.Responder(DialogResult.Yes);
+                Ui.Pulsar(Botones(f), "Btn_Borrar");
+                Assert.Contains("no puede ser borrado", Ui.Mensajes.Last());
+                Assert.Equal("UPD", Botones(f).ModoRegistro);
             });
         }
 
@@ -198,6 +206,17 @@ namespace Mantenimientos.Tests
                 Assert.Contains("Descripción", vista.Columns);
                 Assert.Equal(new[] { "BON", "MEN", "QUI" }, vista.Rows.Select(r => r[0]));
                 Assert.Equal(new[] { "Bonificacion", "Mensual", "Quincenal" }, vista.Rows.Select(r => r[1]));
+
+                // With no report entry for the option, the error is shown and the wait overlay closed.
+                reporte.Close();
+                Ui.Sql("delete from CARTAS where opcion = 'Tipo Pago'");
+                try
+                {
+                    Ui.Pulsar(Botones(f), "Btn_Imprimir");
+                    Assert.Contains("No hay reporte definido para la opción Tipo Pago", Ui.Mensajes.Last());
+                    Assert.False(f.Controls.ContainsKey("OverlayPanel"));
+                }
+                finally { Ui.Sql("insert into CARTAS (opcion, prioridad, descripcion) values ('Tipo Pago', 1, 'Informe Tipos de Pago')"); }
             });
         }
 

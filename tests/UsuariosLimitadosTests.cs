@@ -75,6 +75,7 @@ namespace Mantenimientos.Tests
                 Elegir(Combo(f, "Combo_Empresa"), "(B)");
                 Assert.Equal(new[] { "Almacen" }, Filas(Vista(f, "Dgrid_DepartamentosDisponibles"), "descripcion"));
                 Assert.Equal(0, Vista(f, "Dgrid_DepartamentosAccesos").RowCount);
+                Assert.Equal("UPD", Botones(f).ModoRegistro);
 
                 Elegir(Combo(f, "Combo_Usuarios"), "LUIS");
                 Assert.Equal(0, Vista(f, "Dgrid_DepartamentosDisponibles").RowCount);
@@ -162,6 +163,7 @@ namespace Mantenimientos.Tests
                 var pestañas = Ui.Campo<XtraTabControl>(f, "Tab_Departamentos");
                 Assert.Equal(new[] { "ANA", "LUIS" }, Filas(consulta, "codigo_usuario").OrderBy(u => u));
                 Assert.Contains(">2<", Etiqueta(f, "Lbl_TotalDepartamentos"));
+                Assert.Equal(new[] { "ANA" }, Filas(Vista(f, "Dgrid_ConsultaHorarios"), "codigo_usuario"));
                 int luis = System.Array.IndexOf(Filas(consulta, "codigo_usuario"), "LUIS"), ana = 1 - luis;
 
                 pestañas.SelectedTabPageIndex = 1;
