@@ -135,12 +135,7 @@ namespace Mantenimientos.Tests
                 Assert.Equal("ADD", Botones(f).ModoRegistro);
 
                 // A delete that fails (the account was removed meanwhile) leaves the record in UPD.
-                Ui.DobleClic(Vista(f), 0);
-                Ui.Sql("delete from CUENTABANCO where numero_cuenta = '1001'");
-                Ui.Responder(DialogResult.Yes);
-                Ui.Pulsar(Botones(f), "Btn_Borrar");
-                Assert.Contains("no puede ser borrado", Ui.Mensajes.Last());
-                Assert.Equal("UPD", Botones(f).ModoRegistro);
+                Ui.BorrarFallidoQuedaEnUPD(Vista(f), Botones(f), "delete from CUENTABANCO where numero_cuenta = '1001'", "no puede ser borrado");
             });
         }
 

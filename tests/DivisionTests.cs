@@ -93,12 +93,7 @@ namespace Mantenimientos.Tests
                 Assert.Equal(2, Vista(f).RowCount);
 
                 // A delete that fails (the division was removed meanwhile) leaves the record in UPD.
-                Ui.DobleClic(Vista(f), 0);
-                Ui.Sql("delete from DIVISION");
-                Ui.Responder(DialogResult.Yes);
-                Ui.Pulsar(Botones(f), "Btn_Borrar");
-                Assert.Contains("Ha ocurrido un error en la operación", Ui.Mensajes.Last());
-                Assert.Equal("UPD", Botones(f).ModoRegistro);
+                Ui.BorrarFallidoQuedaEnUPD(Vista(f), Botones(f), "delete from DIVISION", "Ha ocurrido un error en la operación");
             });
         }
 

@@ -140,12 +140,7 @@ namespace Mantenimientos.Tests
                 Assert.Equal(2, Vista(f).RowCount);
 
                 // A delete that fails (the type was removed meanwhile) leaves the record in UPD.
-                Ui.DobleClic(Vista(f), 0);
-                Ui.Sql("delete from TIPOPAGO");
-                Ui.Responder(DialogResult.Yes);
-                Ui.Pulsar(Botones(f), "Btn_Borrar");
-                Assert.Contains("no puede ser borrado", Ui.Mensajes.Last());
-                Assert.Equal("UPD", Botones(f).ModoRegistro);
+                Ui.BorrarFallidoQuedaEnUPD(Vista(f), Botones(f), "delete from TIPOPAGO", "no puede ser borrado");
             });
         }
 

@@ -233,6 +233,20 @@ namespace Mantenimientos.Tests
             Xunit.Assert.True(pantalla.Visible);
         }
 
+        /// <summary>
+        /// Borrar on the record loaded from the grid's first row fails when another user has removed it
+        /// (the SQL given): the error is shown and the record keeps its mode UPD.
+        /// </summary>
+        public static void BorrarFallidoQuedaEnUPD(DevExpress.XtraGrid.Views.Grid.GridView vista, Funciones_Comunes.Controles.ControlBotones botones, string borrado, string mensaje)
+        {
+            DobleClic(vista, 0);
+            Sql(borrado);
+            Responder(DialogResult.Yes);
+            Pulsar(botones, "Btn_Borrar");
+            Xunit.Assert.Contains(mensaje, Mensajes.Last());
+            Xunit.Assert.Equal("UPD", botones.ModoRegistro);
+        }
+
         /// <summary>The open form of type T.</summary>
         public static T Abierto<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
