@@ -269,10 +269,10 @@ namespace Setup_BRANELOR.Mantenimientos
                 Botones.Hay_Cambios = false;
                 WaitForm.CerrarEspera(Espera);
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
                 WaitForm.CerrarEspera(Espera);
-                DevExpress.XtraEditors.XtraMessageBox.Show(this, "Ha ocurrido un error en la operación.\n\nDetalles del Error:\n" + error.Message, "ERROR PROCESANDO [SP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, "Ha ocurrido un error en la operación.\n\nDetalles del Error:\n" + ex.Message, "ERROR PROCESANDO [SP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         
